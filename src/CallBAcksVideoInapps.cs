@@ -137,7 +137,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
 
         if(dataa== "bribevia393")
         {
-			PlayerPrefs.SetInt ("UnlockedL",550);
+			PlayerPrefs.SetInt ("LevelUnlocked",550);
 			GirlGameConfigs.jarToast("All Level Unlocked...Go to menu and come back..");
         }
     }

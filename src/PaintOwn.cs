@@ -34,6 +34,7 @@ public class PaintOwn : MonoBehaviour
         Texture2D texture = new Texture2D((int)copiedTexture2D.width, (int)copiedTexture2D.height);
         texture.filterMode = FilterMode.Bilinear;
         texture.wrapMode = TextureWrapMode.Clamp;
+        texture.SetPixels(copiedTexture2D.GetPixels());
         texture.SetPixel((int)Camera.main.ScreenToWorldPoint(Input.mousePosition).x, (int)Camera.main.ScreenToWorldPoint(Input.mousePosition).y, mColor);
         texture.Apply();
         return texture;

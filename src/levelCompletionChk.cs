@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds the item count that arrowHelp reads.
+/// </summary>
+public class levelCompletionChk : MonoBehaviour
+{
+	public static int itemClicked;
+}
