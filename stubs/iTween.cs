@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum EaseType { linear, easeOutBack }
+	public enum EaseType { easeOutBack }
 
 	float time, delay, done;
 	bool overshoot;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum FilterMode { Point, Bilinear, Trilinear }
+	public enum FilterMode { Point, Bilinear }
 	public enum TextureWrapMode { Repeat, Clamp }
 
 	/// <summary>A texture with real pixels; a pixel outside it wraps or clamps by wrapMode.</summary>
