@@ -211,7 +211,7 @@ public static class Game
 
 	static void Say(string line) { System.Console.WriteLine("[" + Application.loadedLevelName + "] " + line); }
 
-	static string Worn(GameObject go) { return go.GetComponent<SpriteRenderer>().sprite.name; }
+	public static string Worn(GameObject go) { return go.GetComponent<SpriteRenderer>().sprite.name; }
 
 	static string Levels()
 	{

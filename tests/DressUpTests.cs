@@ -12,8 +12,6 @@ public class DressUpTests : Play
 
 	static bool Locked(int item) { return Level.allobjs[item].transform.GetChild(0).gameObject.activeSelf; }
 
-	static string Worn(GameObject piece) { return piece.GetComponent<SpriteRenderer>().sprite.name; }
-
 	static void Pick(int item) { Click(Level.allobjs[item], () => Level.SideActions(item)); }
 
 	[Fact]
@@ -34,12 +32,12 @@ public class DressUpTests : Play
 		Assert.Equal("earrings button 7", Level.allobjs[7].GetComponent<Image>().sprite.name);
 		Assert.True(Level.anim.GetBool("zoomIn"));
 		Pick(2);
-		Assert.Equal("earrings 2", Worn(At("left ear")));
-		Assert.Equal("earrings 2", Worn(At("right ear")));
+		Assert.Equal("earrings 2", Game.Worn(At("left ear")));
+		Assert.Equal("earrings 2", Game.Worn(At("right ear")));
 		Level.DownActions(2);
 		Assert.False(Level.anim.GetBool("zoomIn"));
 		Pick(4);
-		Assert.Equal("hair 4", Worn(At("hair")));
+		Assert.Equal("hair 4", Game.Worn(At("hair")));
 	}
 
 	[Fact]
@@ -50,7 +48,7 @@ public class DressUpTests : Play
 		Pick(5);
 		Assert.Equal(1, PlayerPrefs.GetInt("Lock25"));
 		Assert.False(Locked(5));
-		Assert.Equal("crown", Worn(At("crown")));
+		Assert.Equal("crown", Game.Worn(At("crown")));
 		Level.DownActions(1);
 		Assert.True(Locked(5));
 	}
@@ -102,7 +100,7 @@ public class DressUpTests : Play
 		for (int n = 1; n <= 8; n++)
 		{
 			clicks.GetMethod("Item_" + n).Invoke(buttons, null);
-			Assert.All(worn, piece => Assert.Equal("swatch " + (n - 1), Worn(piece)));
+			Assert.All(worn, piece => Assert.Equal("swatch " + (n - 1), Game.Worn(piece)));
 		}
 	}
 

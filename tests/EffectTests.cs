@@ -7,8 +7,6 @@ using Xunit;
 
 public class EffectTests : Play
 {
-	static string Shows(Component c) { return c.GetComponent<SpriteRenderer>().sprite.name; }
-
 	[Fact]
 	public void PaintingPutsTheColourAtThePointerAndUpdateTextureKeepsThePicture()
 	{
@@ -36,13 +34,13 @@ public class EffectTests : Play
 		text.frames = new[] { Game.Blank("a"), Game.Blank("b") };
 		text._speed = 0.1f;
 		Assert.Contains("NullReferenceException", Log(Host.Frame));
-		Assert.Equal("a", Shows(text));
+		Assert.Equal("a", Game.Worn(text.gameObject));
 		Host.Run(0.1f);
-		Assert.Equal("b", Shows(text));
+		Assert.Equal("b", Game.Worn(text.gameObject));
 		Host.Run(0.1f);
-		Assert.Equal("b", Shows(text));
+		Assert.Equal("b", Game.Worn(text.gameObject));
 		Host.Run(1);
-		Assert.Equal("a", Shows(text));
+		Assert.Equal("a", Game.Worn(text.gameObject));
 	}
 
 	[Fact]
