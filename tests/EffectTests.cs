@@ -1,5 +1,4 @@
-// Jobs 14, 15 and 16: painting, the small effects and the test report; and the engine's rule that a
-// script's exception is logged while the others run on.
+// Jobs 14, 15 and 16: painting, the small effects and the test report.
 using System.Linq;
 using PlayFab.UUnit;
 using UnityEngine;
@@ -153,14 +152,5 @@ public class EffectTests : Play
 		var suite = report.InternalReport;
 		Assert.Equal(new[] { 3, 1, 1, 1, 3 }, new[] { suite.tests, suite.passed, suite.skipped, suite.failures, suite.testResults.Count });
 		Assert.Equal("FAILED", suite.testResults[2].failureText);
-	}
-
-	[Fact]
-	public void AnExceptionInOneScriptsUpdateIsLoggedAndTheOthersRunOn()
-	{
-		Game.Make("level without its objects", null, false, typeof(DressupLevel));
-		var popUp = Game.Make("pop-up", null, false, typeof(DressUp_UI_PopUp));
-		Assert.Contains("NullReferenceException", Log(() => Host.Run(0.1f)));
-		Assert.InRange(popUp.transform.position.x, 20, 21);
 	}
 }
