@@ -20,6 +20,8 @@ public class LegSoap : MonoBehaviour
         // Home position for the spring-back in Update; captured in world space to match the drag
         // target.
         defPos = this.transform.position;
+        // The bubble count is shared and outlives a scene, so a reloaded level starts from zero.
+        bubbleSoapGrow.count = 0;
 
     }
     void OnTriggerEnter(Collider col)

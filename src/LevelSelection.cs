@@ -58,6 +58,11 @@ public class LevelSelection : MonoBehaviour
         // Each panel is 1000 local units wide, so panel 2 puts the holder at x = -2000.
         int currentindex = no * 1000;
         holder.transform.localPosition = new Vector3(-currentindex, holder.transform.localPosition.y, holder.transform.localPosition.z);
+        // Only the shown panel's caption is active.
+        for (int i = 0; i < texts.Length; i++)
+        {
+            texts[i].SetActive(i == no);
+        }
         CheckButtons();
 
     }

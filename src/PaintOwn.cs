@@ -20,14 +20,27 @@ public class PaintOwn : MonoBehaviour
 
     void Update()
     {
-
-        // World coordinates are truncated to int and used directly as pixel indices, e.g. world x
-        // 3.7 paints column 3.
-        GetComponent<SpriteRenderer>().sprite.texture.SetPixel((int)Camera.main.ScreenToWorldPoint(Input.mousePosition).x, (int)Camera.main.ScreenToWorldPoint(Input.mousePosition).y,mColor);
+        // Paints only while the pointer is pressed.
+        if (!Input.GetMouseButton(0))
+        {
+            return;
+        }
+        GetComponent<SpriteRenderer>().sprite.texture.SetPixel((int)PointerPixel().x, (int)PointerPixel().y,mColor);
         // Apply uploads the SetPixel change to the GPU; without it the edit is not drawn.
         GetComponent<SpriteRenderer>().sprite.texture.Apply();
     }
 
+
+    /// <summary>
+    /// The pointer's pixel on the sprite's texture: its offset from the object, in the sprite's pixels
+    /// per unit, from the sprite's pivot in its rect.
+    /// </summary>
+    Vector2 PointerPixel()
+    {
+        Sprite sprite = GetComponent<SpriteRenderer>().sprite;
+        Vector3 local = transform.InverseTransformPoint(Camera.main.ScreenToWorldPoint(Input.mousePosition));
+        return new Vector2(sprite.rect.x + sprite.pivot.x + local.x * sprite.pixelsPerUnit, sprite.rect.y + sprite.pivot.y + local.y * sprite.pixelsPerUnit);
+    }
 
     public Texture2D CopyTexture2D(Texture2D copiedTexture2D)
     {
@@ -35,7 +48,7 @@ public class PaintOwn : MonoBehaviour
         texture.filterMode = FilterMode.Bilinear;
         texture.wrapMode = TextureWrapMode.Clamp;
         texture.SetPixels(copiedTexture2D.GetPixels());
-        texture.SetPixel((int)Camera.main.ScreenToWorldPoint(Input.mousePosition).x, (int)Camera.main.ScreenToWorldPoint(Input.mousePosition).y, mColor);
+        texture.SetPixel((int)PointerPixel().x, (int)PointerPixel().y, mColor);
         texture.Apply();
         return texture;
     }

@@ -11,8 +11,8 @@ public class animtext : MonoBehaviour {
 	// Use this for initialization
 	void Awake()
 	{
-		PlayAnim(true,_speed);
 		spr = GetComponent<SpriteRenderer>();
+		PlayAnim(true,_speed);
 	}
 	
 	void Start () 
@@ -24,6 +24,8 @@ public class animtext : MonoBehaviour {
 	{
 		isloop = loop;
 		_speed = speed;
+		// A new play replaces the running one, so Awake's and Start's calls leave one loop.
+		StopAllCoroutines();
 		StartCoroutine(FramePlay());
 	}
 	

@@ -19,7 +19,7 @@ public class bubbleSoapGrow : MonoBehaviour
         print("CAlled .. ");
         this.transform.localScale = Vector3.zero;
         iTween.ScaleTo(this.gameObject, new Vector3(defScale.x, defScale.y, 1), 1);
-        // Counts every enable, including re-enables, and is reset only by Next.clicked_Replay.
+        // Counts every enable, including re-enables; each level's soap and Next.clicked_Replay reset it.
         count++;
         print("Count " + count);
         if (Application.loadedLevelName == "MainGame new code")

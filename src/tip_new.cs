@@ -121,7 +121,8 @@ public class tip_new : MonoBehaviour {
 				Color t = col.gameObject.GetComponent<SpriteRenderer>().color;
 				t.a = water1;
 				col.gameObject.GetComponent<SpriteRenderer>().color = new Color(t.r,t.g,t.b,t.a);
-				if(water1 <=0)
+				// Counted once, when the alpha first reaches zero.
+				if(water1 <=0 && removed_countBubble == 0)
 				{
 					removed_countBubble ++;
 				}

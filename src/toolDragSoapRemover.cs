@@ -11,7 +11,7 @@ public class toolDragSoapRemover : MonoBehaviour {
 	public GameObject water1,water2,water3;
 
 	private Vector3 defPos;
-	private bool isMouseUp;
+	private bool isMouseUp = true;
 	public GameObject done;
 
 	void Start () 

@@ -20,6 +20,12 @@ public class waxHairRemover : MonoBehaviour {
     static bool band2;
     public GameObject arrowHelp;
 
+    // The flags outlive a scene, so each load of the level starts with neither band pulled.
+    void Awake()
+    {
+        band1 = false;
+        band2 = false;
+    }
 
 	void OnMouseDown()
 	{

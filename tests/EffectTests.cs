@@ -13,26 +13,30 @@ public class EffectTests : Play
 		var texture = new Texture2D(4, 4);
 		texture.SetPixel(3, 3, blue);
 		var paint = Game.Make("canvas", null, false, typeof(SpriteRenderer), typeof(PaintOwn)).GetComponent<PaintOwn>();
+		paint.transform.position = new Vector3(1, 1, 0);
 		paint.GetComponent<SpriteRenderer>().sprite = Sprite.Create(texture, new Rect(0, 0, 4, 4), new Vector2(0.5f, 0.5f));
 		paint.GetComponent<SpriteRenderer>().sprite.name = "canvas";
 		paint.mColor = green;
-		Host.Drag(paint.gameObject, new Vector3(1.5f, 2.5f, 0));
-		Assert.Equal(green, texture.GetPixels()[2 * 4 + 1]);
+		Host.Drag(paint.gameObject, new Vector3(1, 1, 0));
+		Assert.DoesNotContain(green, texture.GetPixels());
+		Host.Press(paint.gameObject);
+		Host.Drag(paint.gameObject, new Vector3(0.995f, 1.015f, 0));
+		Assert.Equal(green, texture.GetPixels()[3 * 4 + 1]);
 		paint.UpdateTexture();
 		var sprite = paint.GetComponent<SpriteRenderer>().sprite;
 		Assert.Equal("canvas", sprite.name);
 		Assert.NotSame(texture, sprite.texture);
 		Assert.Equal(blue, sprite.texture.GetPixels()[15]);
-		Assert.Equal(green, sprite.texture.GetPixels()[9]);
+		Assert.Equal(green, sprite.texture.GetPixels()[13]);
 	}
 
 	[Fact]
-	public void AnimtextPlaysItsFramesInALoopAfterItsAwakeFails()
+	public void AnimtextPlaysItsFramesInALoop()
 	{
 		var text = Game.Make("text", null, true, typeof(animtext)).GetComponent<animtext>();
 		text.frames = new[] { Game.Blank("a"), Game.Blank("b") };
 		text._speed = 0.1f;
-		Assert.Contains("NullReferenceException", Log(Host.Frame));
+		Assert.DoesNotContain("Exception", Log(Host.Frame));
 		Assert.Equal("a", Game.Worn(text.gameObject));
 		Host.Run(0.1f);
 		Assert.Equal("b", Game.Worn(text.gameObject));

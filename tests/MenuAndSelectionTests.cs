@@ -41,6 +41,7 @@ public class MenuAndSelectionTests : Play
 		PlayerPrefs.SetInt("LevelUnlocked", 4);
 		Load("LevelSelection");
 		Assert.Equal(-2000, At("holder").transform.localPosition.x);
+		Assert.Equal(new[] { false, false, true }, Selection.texts.Select(t => t.activeSelf));
 		Assert.Equal(new[] { false, false, false }, Locks());
 		Assert.False(At("Right").activeSelf);
 	}

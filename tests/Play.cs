@@ -3,7 +3,6 @@
 // tests run one at a time.
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -25,7 +24,6 @@ public abstract class Play
 		GirlGameConfigs.currentRewardDetrails = default;
 		GirlGameConfigs.currentPageType = default;
 		GirlGameConfigs.no4Popups = false;
-		foreach (var band in new[] { "band1", "band2" }) typeof(waxHairRemover).GetField(band, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		Game.Scenes();
 		Game.Persistent();
 	}

@@ -41,7 +41,10 @@ namespace UnityEngine
 	{
 		public Texture2D texture { get; private set; }
 		public Rect rect { get; private set; }
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { texture = texture, rect = rect }; }
+		/// <summary>In pixels from the rect's corner; Create takes it as a fraction of the rect.</summary>
+		public Vector2 pivot { get; private set; }
+		public float pixelsPerUnit { get { return 100; } }
+		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { texture = texture, rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height) }; }
 	}
 
 	public class Renderer : Behaviour { }

@@ -132,6 +132,8 @@ namespace UnityEngine
 			set { localPosition = up == null ? value : value - up.position; }
 		}
 
+		public Vector3 InverseTransformPoint(Vector3 world) { return world - position; }
+
 		public Transform parent { get { return up; } set { SetParent(value, true); } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
@@ -178,6 +180,8 @@ namespace UnityEngine
 		}
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.Run(this, routine); }
+
+		public void StopAllCoroutines() { foreach (var routine in Engine.routines) if (routine.owner == this) routine.done = true; }
 
 		internal override void Switched()
 		{
