@@ -25,7 +25,8 @@ public class PaintOwn : MonoBehaviour
         {
             return;
         }
-        GetComponent<SpriteRenderer>().sprite.texture.SetPixel((int)PointerPixel().x, (int)PointerPixel().y,mColor);
+        Vector2 pixel = PointerPixel();
+        GetComponent<SpriteRenderer>().sprite.texture.SetPixel((int)pixel.x, (int)pixel.y,mColor);
         // Apply uploads the SetPixel change to the GPU; without it the edit is not drawn.
         GetComponent<SpriteRenderer>().sprite.texture.Apply();
     }
@@ -48,7 +49,8 @@ public class PaintOwn : MonoBehaviour
         texture.filterMode = FilterMode.Bilinear;
         texture.wrapMode = TextureWrapMode.Clamp;
         texture.SetPixels(copiedTexture2D.GetPixels());
-        texture.SetPixel((int)PointerPixel().x, (int)PointerPixel().y, mColor);
+        Vector2 pixel = PointerPixel();
+        texture.SetPixel((int)pixel.x, (int)pixel.y, mColor);
         texture.Apply();
         return texture;
     }
