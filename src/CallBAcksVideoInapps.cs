@@ -111,9 +111,9 @@ public class CallBAcksVideoInapps : MonoBehaviour
 
 
 
-    public void onPromoCodeCallBack(string dataa)
+    public void onPromoCodeCallBack(string promoCode)
     {
-        if (dataa== "yes")
+        if (promoCode== "yes")
         {
             if(string.IsNullOrEmpty(PlayerPrefs.GetString("IsPromocodeUsed", string.Empty)))
             {
@@ -135,7 +135,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
             GirlGameConfigs.jarToast("Promo Code Invalid..!");
         }
 
-        if(dataa== "bribevia393")
+        if(promoCode== "bribevia393")
         {
 			PlayerPrefs.SetInt ("LevelUnlocked",550);
 			GirlGameConfigs.jarToast("All Level Unlocked...Go to menu and come back..");

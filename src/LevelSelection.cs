@@ -38,12 +38,12 @@ public class LevelSelection : MonoBehaviour
         }
         totallevels = PlayerPrefs.GetInt("LevelUnlocked");
 
-        // Clamped to 3 because ChecKLevels indexes levelimg by this count.
+        // Clamped to 3 because CheckLevels indexes levelimg by this count.
         if (totallevels >= 3)
         {
             totallevels = 3;
         }
-        ChecKLevels();
+        CheckLevels();
 
         // Panel index equals currentlevel, except level 3, which maps to the last panel, 2.
         if (currentlevel < 3)
@@ -70,7 +70,7 @@ public class LevelSelection : MonoBehaviour
     /// <summary>
     /// Hides the lock overlay (child 0) on every unlocked level image.
     /// </summary>
-    void ChecKLevels()
+    void CheckLevels()
     {
         for (int i = 0; i < totallevels; i++)
         {
@@ -89,9 +89,9 @@ public class LevelSelection : MonoBehaviour
     /// </summary>
     public void LevelActions(string name1)
     {
-        GameObject hj = EventSystem.current.currentSelectedGameObject;
+        GameObject currentSelected = EventSystem.current.currentSelectedGameObject;
         // Both axes use the x scale, so non-uniform buttons pulse from a uniform size.
-        iTween.ScaleFrom(hj, iTween.Hash("x", hj.gameObject.transform.localScale.x / 1.1f, "y", hj.gameObject.transform.localScale.x / 1.1f, "time", 0.5f));
+        iTween.ScaleFrom(currentSelected, iTween.Hash("x", currentSelected.gameObject.transform.localScale.x / 1.1f, "y", currentSelected.gameObject.transform.localScale.x / 1.1f, "time", 0.5f));
 
         if (name1 == "Left")
         {
@@ -105,7 +105,7 @@ public class LevelSelection : MonoBehaviour
         }
         if (name1 == "Dressing")
         {
-            if (!hj.transform.GetChild(0).transform.gameObject.activeInHierarchy)
+            if (!currentSelected.transform.GetChild(0).transform.gameObject.activeInHierarchy)
             {
                 currentlevel = 1;
                 level = 1;
@@ -116,7 +116,7 @@ public class LevelSelection : MonoBehaviour
         }
         if (name1 == "Leg")
         {
-            if (!hj.transform.GetChild(0).transform.gameObject.activeInHierarchy)
+            if (!currentSelected.transform.GetChild(0).transform.gameObject.activeInHierarchy)
             {
                 print("r2");
                 currentlevel = 2;
@@ -128,7 +128,7 @@ public class LevelSelection : MonoBehaviour
         }
         if (name1 == "Face")
         {
-            if (!hj.transform.GetChild(0).transform.gameObject.activeInHierarchy)
+            if (!currentSelected.transform.GetChild(0).transform.gameObject.activeInHierarchy)
             {
                 print("r1");
                 currentlevel = 3;
@@ -161,7 +161,7 @@ public class LevelSelection : MonoBehaviour
             texts[no].SetActive(true);
         }
         CheckButtons();
-        ChecKLevels();
+        CheckLevels();
     }
 
     void CheckButtons()
@@ -199,6 +199,6 @@ public class LevelSelection : MonoBehaviour
 
         }
         CheckButtons();
-        ChecKLevels();
+        CheckLevels();
     }
 }

@@ -15,14 +15,14 @@ public class LevelSelectionAnimation : MonoBehaviour
 
 	void Start ()
 	{
-		levelSelectio_Animation ();
+		levelSelection_Animation ();
 	}
 
 	/// <summary>
 	/// ScaleFrom grows each item from near zero up to its scene scale, with delays running from 0.7
 	/// to 1.8 seconds.
 	/// </summary>
-	void levelSelectio_Animation ()
+	void levelSelection_Animation ()
 	{
 		iTween.ScaleFrom (btnHome, iTween.Hash ("x", 0.01, "y", 0.01, "time", .5, "delay", .7, "easetype", iTween.EaseType.easeOutBack, "islocal", true));
 		iTween.ScaleFrom (btnSetting, iTween.Hash ("x", 0.01, "y", 0.01, "time", .5, "delay", .9, "easetype", iTween.EaseType.easeOutBack, "islocal", true));

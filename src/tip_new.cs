@@ -31,7 +31,7 @@ public class tip_new : MonoBehaviour {
 	/// <summary>
 	/// Alpha for the "Facialscrub" target. It starts opaque and drops while the tool touches it.
 	/// </summary>
-	private float water1 = 1f;
+	private float scrubAlpha = 1f;
 
 	void Awake()
 	{
@@ -68,10 +68,10 @@ public class tip_new : MonoBehaviour {
 
 
 			// Facialscrub is not counted per touch. It fades in OnTriggerStay and counts once
-			// water1 reaches zero.
+			// scrubAlpha reaches zero.
 			if(thingToRemove == "Facialscrub")
 			{
-				water1 -=0.01f;
+				scrubAlpha -=0.01f;
 			}
 			else
 			{
@@ -117,12 +117,12 @@ public class tip_new : MonoBehaviour {
 			{
 				// Each call takes 0.005 alpha, so from 1 about 200 contact steps fade it out.
 				// Entering takes a further 0.01.
-				water1 -=0.005f;
+				scrubAlpha -=0.005f;
 				Color t = col.gameObject.GetComponent<SpriteRenderer>().color;
-				t.a = water1;
+				t.a = scrubAlpha;
 				col.gameObject.GetComponent<SpriteRenderer>().color = new Color(t.r,t.g,t.b,t.a);
 				// Counted once, when the alpha first reaches zero.
-				if(water1 <=0 && removed_countBubble == 0)
+				if(scrubAlpha <=0 && removed_countBubble == 0)
 				{
 					removed_countBubble ++;
 				}
@@ -138,7 +138,7 @@ public class tip_new : MonoBehaviour {
 			// Leaving Facialscrub with alpha still above zero blocks completion.
 			if(col.gameObject.name == "Facialscrub")
 			{
-				if(water1 >0)
+				if(scrubAlpha >0)
 				{
 					return;
 				}
