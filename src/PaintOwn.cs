@@ -45,7 +45,7 @@ public class PaintOwn : MonoBehaviour
 
     public Texture2D CopyTexture2D(Texture2D copiedTexture2D)
     {
-        Texture2D texture = new Texture2D((int)copiedTexture2D.width, (int)copiedTexture2D.height);
+        Texture2D texture = new Texture2D(copiedTexture2D.width, copiedTexture2D.height);
         texture.filterMode = FilterMode.Bilinear;
         texture.wrapMode = TextureWrapMode.Clamp;
         texture.SetPixels(copiedTexture2D.GetPixels());

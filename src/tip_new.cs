@@ -84,7 +84,7 @@ public class tip_new : MonoBehaviour {
 
 			if(effect!=null)
 			{
-				GameObject t = Instantiate(effect) as GameObject;
+				GameObject t = Instantiate(effect);
 				t.transform.position = gameObject.transform.position;
 			}
 		}
