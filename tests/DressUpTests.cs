@@ -1,4 +1,4 @@
-// Jobs 6, 7 and 8: the dress-up level, its item buttons, and its tabs and panels.
+// The dress-up level, its item buttons, and its tabs and panels.
 using System;
 using System.Linq;
 using System.Reflection;

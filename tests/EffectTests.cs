@@ -1,4 +1,4 @@
-// Jobs 14, 15 and 16: painting, the small effects and the test report.
+// Painting, the small effects and the test report.
 using System.Linq;
 using PlayFab.UUnit;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Jobs 1, 2, 9, 10 and 11: the menu, the level selection, the level-complete panel, pause and
+// The menu, the level selection, the level-complete panel, pause and
 // replay, and the music.
 using System.Linq;
 using UnityEngine;

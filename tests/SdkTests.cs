@@ -1,4 +1,4 @@
-// Jobs 12 and 13: the ad rewards, purchases and promo codes, and the SDK test pages.
+// The ad rewards, purchases and promo codes, and the SDK test pages.
 using System.Linq;
 using Prime31;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Jobs 3, 4 and 5: the soap step, the cleaning steps and the leg spa.
+// The soap step, the cleaning steps and the leg spa.
 using System.Linq;
 using UnityEngine;
 using Xunit;
